@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+using System.Collections;
+
+[Serializable]
+public class ClosingAnim : MonoBehaviour 
+{
+	[NonSerialized]
+	public static bool ShowGUI;
+	public GUIStyle customGUI;
+	
+	public virtual void Start()
+	{
+		FadeClose Fade = (FadeClose) GetComponent(typeof(FadeClose));
+		StartCoroutine(Pan());
+		ShowGUI = false;
+	}
+	
+	public virtual IEnumerator Pan()
+	{	
+			FadeClose Fade = (FadeClose) GetComponent(typeof(FadeClose));
+			// Timeline: 15 seconds of pan, then fade out and credits for 40 seconds, then fade in
+			// and load MainMenu.
+			yield return new WaitForSeconds(15);
+			Fade.fadeOut();
+			ShowGUI = true;						
+			yield return new WaitForSeconds(40);
+			Fade.fadeIn();
+			// The wait after loading may never finish because this object is replaced with the
+			// scene.
+			Application.LoadLevel("MainMenu");	
+			yield return new WaitForSeconds(2);
+	}
+	
+	public virtual void ResetPan()
+	{
+		StartCoroutine(Pan());
+	}
+
+	public virtual void Update()
+	{
+	}
+	
+	public virtual void OnGUI()
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine; 
+ 
+[System.Serializable]
+public class SwipeWithBlocks : MonoBehaviour {
+	public bool RightFirst; 
+	public bool LeftFirst; 
+	public bool RightSecond; 
+	public bool LeftSecond; 
+	/// <summary>
+	/// A Right zone logs MoveRight when LeftFirst is set, otherwise it marks RightFirst. Left zones
+	/// mirror this. The flags belong to each instance.
+	/// </summary>
+	public virtual void  OnMouseOver (){
+		bool BoolTrue = true; 
+		if(gameObject.tag == "Right")
+		if(LeftFirst == BoolTrue)
+		{
+			Debug.Log("MoveRight"); 
+		}
+		else
+		{
+			RightFirst = true; 
+			LeftFirst = false; 
+		}
+		if(gameObject.tag == "Left")
+		if(RightFirst == BoolTrue)
+		{
+			Debug.Log("MoveLeft"); 
+		}
+		else
+		{
+			LeftFirst = true; 
+			RightFirst = false; 
+		}
+	}
+	public virtual void  Main (){}
+}
