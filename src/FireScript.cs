@@ -287,8 +287,8 @@ public class FireScript : MonoBehaviour
                     else
                     {
                         BlockRight = NullObject;
-                        // MoveRight does not move the block here. It sets Move_Left_.Reset and
-                        // manages Complete, and the mirrored names carry over to the left branch.
+                        // MoveRight sets Move_Right.Reset, which moves the block one unit along
+                        // +x, the side the ray checked, and manages Complete.
                         StartCoroutine_Auto(MoveRight());
                     }
                 }
@@ -412,7 +412,7 @@ public class FireScript : MonoBehaviour
             if (Complete == flag)
             {
                 Complete = false;
-                Move_Left_.Reset = true;
+                Move_Right.Reset = true;
                 yield return new WaitForSeconds(0.2f);
                 Complete = true;
                 BlockDown = NullObject;
@@ -433,7 +433,7 @@ public class FireScript : MonoBehaviour
             if (Complete == flag)
             {
                 Complete = false;
-                Move_Right.Reset = true;
+                Move_Left_.Reset = true;
                 yield return new WaitForSeconds(0.2f);
                 Complete = true;
                 BlockDown = NullObject;

@@ -766,6 +766,12 @@ public class KeyTracker : MonoBehaviour {
 		}
 	}
 	/// <summary>
+	/// Loads the saved key states when the level starts, so a collected key stays hidden on replay.
+	/// </summary>
+	public virtual void Start () {
+		Main();
+	}
+	/// <summary>
 	/// Copies every saved key state into the static fields. Only this method fills Key1 to Key80,
 	/// so they show PlayerPrefs as it was at its last call.
 	/// </summary>
