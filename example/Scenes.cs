@@ -166,7 +166,7 @@ public static class Scenes
 
         if (level == 2)
         {
-            // Lightning between ice and a stone, snow beyond the stone.
+            // Snow above lightning, which stands between ice and a stone.
             var lightning = Box(Obj("Lightning", 0, 1, "Lightning"), true);
             Add<AudioSource>(lightning);
             Add<DestroyTriggered>(lightning);
@@ -181,7 +181,7 @@ public static class Scenes
             zap.NullObject = nothing;
             Ice(-1, 1, melting);
             Stone("Stone", 1, 1);
-            var snow = Box(Obj("Snow", 2, 1, "Snow"), true);
+            var snow = Box(Obj("Snow", 0, 2, "Snow"), true);
             var snowScript = Add<SnowScript>(snow);
             snowScript.PE = Part("PE", snow);
             snowScript.IceObject = Engine.Prefab(Ice(0, 0, melting)).transform;
@@ -194,7 +194,11 @@ public static class Scenes
             script.PE = Part("PE", queen, true);
             script.Melting = melting;
             script.dropObject = rock.transform;
-            Add<Mine>(Box(Obj("Mine", 0, 2), true));
+            // A flat mine on her top: rocks drop at its place, and a block above them stands on the rock.
+            var mine = Box(Obj("Mine", 0, 2), true).GetComponent<BoxCollider>();
+            mine.center = new Vector3(0, -0.4f, 0);
+            mine.size = new Vector3(1, 0.2f, 1);
+            Add<Mine>(mine.gameObject);
         }
         else
         {
