@@ -513,7 +513,7 @@ namespace UnityEngine
         static GUISkin currentSkin;
         public static GUISkin skin { get => currentSkin ??= new GUISkin(); set => currentSkin = value; }
 
-        internal static Vector2? click;
+        internal static Vector2? click, press;
         static Vector2 offset;
         static Rect? clip;
 
@@ -533,7 +533,7 @@ namespace UnityEngine
             return rect;
         }
 
-        // The first enabled control of the frame that the click falls in takes it.
+        // The first enabled button of the frame that the click falls in takes it.
         static bool Take(Rect rect)
         {
             if (!enabled || click == null || !rect.Contains(click.Value) || clip != null && !clip.Value.Contains(click.Value)) return false;
@@ -546,19 +546,22 @@ namespace UnityEngine
         public static void Label(Rect position, string text, GUIStyle style) => Record("Label", position, text);
         public static void DrawTexture(Rect position, Texture image) => Record("Texture", position, image?.name);
 
+        // A click in the slider sets its value, whether or not a button took the click.
         public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
         {
             Rect at = Record("Slider", position, value.ToString());
-            Vector2? point = click;
-            return Take(at) ? leftValue + (point.Value.x - at.x) / at.width * (rightValue - leftValue) : value;
+            return enabled && press != null && at.Contains(press.Value) ? leftValue + (press.Value.x - at.x) / at.width * (rightValue - leftValue) : value;
         }
 
-        // Calls its function at once, with rects relative to the window and clipped to it.
+        // Calls its function at once, with rects relative to the window and clipped to it; what
+        // the function sets GUI.enabled to stays inside the window.
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
         {
+            bool wasEnabled = enabled;
             clip = Record("Window", clientRect, text);
             offset = new Vector2(clientRect.x, clientRect.y);
             func(id);
+            enabled = wasEnabled;
             offset = default;
             clip = null;
             return clientRect;
@@ -647,7 +650,7 @@ namespace UnityEngine
                 if (!r.done && now >= r.wake - 1e-6) Advance(r);
             routines.RemoveAll(r => r.done);
             drawn.Clear();
-            GUI.click = Input.mouseDown ? new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y) : (Vector2?)null;
+            GUI.click = GUI.press = Input.mouseDown ? new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y) : (Vector2?)null;
             SendAll("OnGUI");
             foreach (var g in destroyQueue.ToList()) Destroyed(g);
             destroyQueue.Clear();
