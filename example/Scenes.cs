@@ -203,7 +203,7 @@ public static class Scenes
         else
         {
             Ice(-2, 1, melting);
-            Box(Obj("Key", 1, 1, "Key"), true).AddComponent<KeyScript>();
+            Box(Obj("Key", -1, 1, "Key"), true).AddComponent<KeyScript>();
             Ice(2, 1, melting);
             Add<SwipeWithBlocks>(Box(Obj("SwipeLeft", -6, 1, "Left"), true));
             Add<SwipeWithBlocks>(Box(Obj("SwipeRight", 6, 1, "Right"), true));
