@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -22,5 +23,20 @@ public class EngineTests
 
         Assert.Equal(new Vector3(1, 1, 0), block.transform.position);
         Assert.False(Move_Left_.Reset);
+    }
+
+    [Fact]
+    public void StartSaysSoOnAnUnknownOrIncompleteCommandAndGoesOn()
+    {
+        Play.Start();
+        var output = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(output);
+        Play.Do("jump", "click 340", "click 340 170");
+        Console.SetOut(console);
+
+        Assert.Contains("unknown command: jump", output.ToString());
+        Assert.Contains("usage: click X Y", output.ToString());
+        Assert.Equal(1, Application.loadedLevel);
     }
 }
