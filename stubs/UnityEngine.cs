@@ -70,7 +70,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider;
-        public float distance;
         public Transform transform => collider.transform;
     }
 
@@ -222,7 +221,6 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity;
-        public bool useGravity = true;
     }
 
     // No sound: what plays is printed.
@@ -433,7 +431,7 @@ namespace UnityEngine
                 }
                 if (inside || miss || near > far || near < 0 || near > maxDistance || near >= best) continue;
                 best = near;
-                hitInfo = new RaycastHit { collider = c, distance = near };
+                hitInfo = new RaycastHit { collider = c };
             }
             return hitInfo.collider != null;
         }
@@ -452,7 +450,6 @@ namespace UnityEngine
         {
             foreach (var body in Engine.Live().SelectMany(g => g.components.OfType<Rigidbody>()).ToList())
             {
-                if (!body.useGravity) continue;
                 Vector3 v = body.velocity, at = body.transform.position;
                 v.y -= Gravity * Engine.step;
                 float fall = v.y * Engine.step;
