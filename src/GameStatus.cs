@@ -273,8 +273,8 @@ public class GameStatus : MonoBehaviour
             {
                 WhipeData();
             }
-            // The Ending button appears only once more than 81 levels are unlocked.
-            if (MainMenu.LevelLock > 81 && GUI.Button(new Rect((float)Screen.width / 1.3f, (float)Screen.height / 1.15f, (float)Screen.width / 3f, (float)Screen.height / 8f), "Ending", customGUI))
+            // The Ending button appears once all 80 levels are done.
+            if (MainMenu.LevelLock > 80 && GUI.Button(new Rect((float)Screen.width / 1.3f, (float)Screen.height / 1.15f, (float)Screen.width / 3f, (float)Screen.height / 8f), "Ending", customGUI))
             {
                 Application.LoadLevel("Closing");
             }

@@ -79,7 +79,7 @@ public class MenuTests
     [Fact]
     public void MenuHudShowsKeysAndRunsWhipeAndIntro()
     {
-        Play.Start("KeySave=7 LevelLockSave=81 Key1Save=1 SkinSave=3");
+        Play.Start("KeySave=7 LevelLockSave=80 Key1Save=1 SkinSave=3");
         Assert.True(Play.Shows("Button \"7\" (124,30 128x60)"));
         Assert.False(Play.ShowsText("Ending"));
 
@@ -124,7 +124,7 @@ public class MenuTests
     [Fact]
     public void EndingShowsTheCreditsThenTheMenu()
     {
-        Play.Start("LevelLockSave=82");
+        Play.Start("LevelLockSave=81");
         Play.Do("click 1100 670");
         Assert.Equal(82, Application.loadedLevel);
         Play.Do("wait 14");
