@@ -13,11 +13,17 @@ public static class Program
 
     public static void Main()
     {
+        Start();
+        string line;
+        while ((line = Console.ReadLine()) != null) Run(line);
+    }
+
+    /// <summary>Registers the scenes, loads the menu and runs its first frame.</summary>
+    public static void Start()
+    {
         Scenes.Register();
         Engine.Load(0);
         Engine.Step();
-        string line;
-        while ((line = Console.ReadLine()) != null) Run(line);
     }
 
     public static void Run(string line)

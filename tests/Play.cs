@@ -14,9 +14,7 @@ static class Play
         File.WriteAllText(PlayerPrefs.path, saved.Replace(' ', '\n'));
         Engine.Output = null;
         Engine.Lines.Clear();
-        Scenes.Register();
-        Engine.Load(0);
-        Engine.Step();
+        Program.Start();
     }
 
     public static void Do(params string[] commands)
