@@ -323,10 +323,9 @@ public class FireScript : MonoBehaviour
                 {
                     if (touches[num3].phase == TouchPhase.Moved && TouchingObject == flag)
                     {
-                        // This adds a screen-pixel swipe delta to a world x position. The sign of
-                        // the sum, not the swipe direction alone, picks which side gets checked.
-                        num2 = transform.position.x + touches[num3].deltaPosition.x;
-                        // A sum of exactly 0 runs neither branch. These touch branches only probe
+                        // The sign of the swipe's pixel delta picks which side gets checked.
+                        num2 = touches[num3].deltaPosition.x;
+                        // A delta of exactly 0 runs neither branch. These touch branches only probe
                         // and reset the side blockers and start no move.
                         if (!(num2 <= 0f))
                         {

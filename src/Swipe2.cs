@@ -46,9 +46,9 @@ public class Swipe2 : MonoBehaviour {
 		{
 			if (touch.phase == TouchPhase.Moved)
 			{
-				// The touch's pixel delta is added to the world x position. The sign of the sum
-				// picks the direction, and exactly zero moves neither way.
-				x = transform.position.x + touch.deltaPosition.x;
+				// The sign of the touch's pixel delta picks the direction, and exactly zero moves
+				// neither way.
+				x = touch.deltaPosition.x;
 				if (!( x <= 0 ) ){
 					Vector3 fwd = transform . TransformDirection ( Vector3 . down );  
 					// Right moves happen only when something lies within 0.8 units below the
