@@ -25,9 +25,10 @@ FireScript.DisableRight = true;
 }
 }
 /// <summary>
-/// Any collider leaving this side clears the block, whether or not it is stone.
+/// A stone leaving this side clears the block.
 /// </summary>
 public void OnTriggerExit (Collider thing) {
+if(thing.gameObject.tag != "Stone") return;
 if(Side == "Left") {
 Swipe2.DisableLeft = false;
 FireScript.DisableLeft = false;
