@@ -168,10 +168,11 @@ public class FireScript : MonoBehaviour
         startTime = UnityEngine.Time.time;
         Complete = true;
         GameStatus.EndMenu = false;
-        // BlockRight and BlockLeft fall back to NullObject instead of null so that the tag reads
-        // in Update always have an object to query.
+        // BlockRight, BlockLeft and BlockDown fall back to NullObject instead of null so that the
+        // tag reads in Update always have an object to query.
         BlockRight = NullObject;
         BlockLeft = NullObject;
+        BlockDown = NullObject;
         // If both PC and Phone are ticked, Phone wins because it is checked last.
         if (PC == flag)
         {

@@ -44,7 +44,7 @@ public class d : MonoBehaviour
 	
 	
 	public virtual IEnumerator Start () {
-		
+		BlockDown = NullObject;
 		yield return new WaitForSeconds(TimeToWaitBeforeShowingMainMenu);
 		ShowMainMenu = true;
 		
