@@ -152,12 +152,11 @@ public class GameStatus : MonoBehaviour
         // null and OnGUI shows the end menu.
         Ice = GameObject.FindGameObjectWithTag("Ice");
         KeyPresent = GameObject.Find("Key");
-        // These compare against the strings "null" and "NullObject" through the Boo runtime, not
-        // against a null reference.
-        if (KeyTracker.Key == flag && RuntimeServices.EqualityOperator(KeyPresent, "null"))
+        // With no plain key in the scene, its clones are looked up.
+        if (KeyTracker.Key == flag && KeyPresent == null)
         {
             KeyPresent = GameObject.Find("Key(Clone)");
-            if (RuntimeServices.EqualityOperator(KeyPresent, "null"))
+            if (KeyPresent == null)
             {
                 KeyPresent = GameObject.Find("Key(Clone)(Clone)");
             }
@@ -179,7 +178,8 @@ public class GameStatus : MonoBehaviour
             MainMenuOn = false;
             Demo_Admob.currentvis = "visible";
         }
-        if (RuntimeServices.EqualityOperator(Ice, "NullObject"))
+        // With no ice left the level is over, so the spawner closes.
+        if (Ice == null)
         {
             Instancer2.CallStart = false;
         }

@@ -49,7 +49,7 @@ public class GameplayTests
     }
 
     [Fact]
-    public void SecondMeltTurnsTheBlockToRockAndRearmsTheSpawner()
+    public void SecondMeltTurnsTheBlockToRockAndTheLastIceClosesTheSpawner()
     {
         Play.Start();
         Play.Do("click 340 170", Play.Spawner, "wait 2", "key right", "key right");
@@ -60,7 +60,7 @@ public class GameplayTests
         Play.Do("key left", "key left", "key left", "click 500 500", "key left");
         Assert.Null(GameObject.Find(Block));
         Assert.Equal(new Vector3(-2, 1, 0), Play.At("Rock(Clone)"));
-        Assert.NotNull(GameObject.Find("SpawnPoint"));
+        Assert.Null(GameObject.Find("SpawnPoint"));
 
         Play.Do("click 496 432");
         Assert.True(Play.Printed("sound: Yawn"));
