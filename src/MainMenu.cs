@@ -338,9 +338,12 @@ public class MainMenu : MonoBehaviour
 			}
 			
 			
-			// Level 20 needs more than 14 keys. It has no LevelLock gate of its own. If the lock
-			// branch above ran, GUI.enabled is true here. Otherwise it still holds the LevelLock >
-			// 18 result.
+			GUI.enabled = false;
+			
+			if (LevelLock > 19)
+				GUI.enabled = true;
+			
+			// Level 20 needs more than 14 keys, and level 19 done.
 			if (GameStatus.Keys > 14)
 				if (GUI.Button (new Rect((Screen.width / 1.68f), (Screen.height / 1.53f), (Screen.width / 16f), (Screen.height / 10f)), " 20 " , customGUI))
 				
