@@ -21,7 +21,7 @@ public class IceMelts : MonoBehaviour {
 	}
 
 	public virtual IEnumerator PlaySound () {			
-			audio.PlayOneShot(AudioPlay);
+			if(AudioPlay != null) audio.PlayOneShot(AudioPlay);
 			yield return new WaitForSeconds(1.8f);	
 		 	Destroy(gameObject);	    
 	}

@@ -172,10 +172,10 @@ if(BlockLeft == null) BlockLeft = NullObject;
 if(BlockUp == null) BlockUp = NullObject;
 if(BlockDown == null) BlockDown = NullObject;
 if(BlockDown.tag == "Floor") BlockDown = NullObject;
-if(object.Equals(Left, "Missing")) BlockLeft = NullObject;
-if(object.Equals(Right, "Missing")) BlockLeft = NullObject;
-if(object.Equals(Up, "Missing")) BlockLeft = NullObject;
-if(object.Equals(Down, "Missing")) BlockLeft = NullObject;
+if(Left == null) BlockLeft = NullObject;
+if(Right == null) BlockRight = NullObject;
+if(Up == null) BlockUp = NullObject;
+if(Down == null) BlockDown = NullObject;
 }
 public IEnumerator PlayAnim()
  {

@@ -169,12 +169,13 @@ public class d : MonoBehaviour
             // the component started.
             float dx = touch.position.x - previousTouch.position.x;
             float oldTime = time;
-            float oldVelocity = dx / time;
+            float oldVelocity = velocity;
             
             time += Time.deltaTime;
             velocity = dx / time;
             acceleration = (velocity - oldVelocity) / (time - oldTime);
    			DeltaTouch = dx;
+			previousTouch = touch;
 			Debug.Log("Acceleration =" + acceleration + " and Velocity = " + velocity);
     }
 	
