@@ -40,13 +40,12 @@ public class ActiveMouthSoundScript : MonoBehaviour
 	
 	public virtual IEnumerator PlaySound()
 	{
-	bool Done = true;
 	// Range with ints excludes the upper bound, so 0 to 4 and a 1 in 5 chance of playing.
 	int randomInt = UnityEngine.Random.Range(0,5);
 	yield return new WaitForSeconds(1);
 		if(randomInt == 2)
 		{
-		if(AudioToggle == Done)
+		if(AudioToggle)
 		AudioPlay = Audio1;
 		
 		if(AudioToggle == false)

@@ -16,10 +16,9 @@ public class DestroyTriggered : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{	
-		bool Done = true;
 		// Every frame while the flag is set starts another coroutine, so several may try to
 		// destroy Lightning.
-		if(DestroyBlock == Done)
+		if(DestroyBlock)
 		StartCoroutine(Destroy());
 	}
 

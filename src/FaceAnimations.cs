@@ -21,16 +21,15 @@ public class FaceAnimations : MonoBehaviour
 	
 	public virtual void Update () 
 	{
-		bool Done = true;
 		// Each toggle is cleared right after starting its coroutine, so one set request plays the
 		// sequence once.
-		if(IceToFireToggle == Done)
+		if(IceToFireToggle)
 		{
 			StartCoroutine(IceToFire());
 			IceToFireToggle = false;
 			
 		}
-		if(FireToRockToggle == Done)
+		if(FireToRockToggle)
 		{
 			StartCoroutine(FireToRock());
 			FireToRockToggle = false;

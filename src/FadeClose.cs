@@ -29,7 +29,6 @@ public class FadeClose : MonoBehaviour {
 
 	public virtual void OnGUI()
 	{
-	bool Done = true;
 	// Alpha starts at 1 and falls, so each scene begins covered and fades in over about 3.3
 	// seconds.
 	alpha += fadeDir * fadeSpeed * Time.deltaTime;	
@@ -41,7 +40,7 @@ public class FadeClose : MonoBehaviour {
 
 	
 	// Credits only show once ClosingAnim sets ShowGUI after its 15 second pan.
-	if(ClosingAnim.ShowGUI == Done)
+	if(ClosingAnim.ShowGUI)
 	{
 		// Label positions are fractions of screen height, so credits keep their layout at any
 		// resolution.

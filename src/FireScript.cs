@@ -136,7 +136,6 @@ public class FireScript : MonoBehaviour
 
     public virtual void Start()
     {
-        bool flag = true;
         CoolDown = true;
         // Range(0, 5) yields 0 to 4, so a sound and animation play on 0 or 3, roughly two starts
         // in five; the check for 10 never matches.
@@ -174,11 +173,11 @@ public class FireScript : MonoBehaviour
         BlockLeft = NullObject;
         BlockDown = NullObject;
         // If both PC and Phone are ticked, Phone wins because it is checked last.
-        if (PC == flag)
+        if (PC)
         {
             PCPhone = true;
         }
-        if (Phone == flag)
+        if (Phone)
         {
             PCPhone = false;
         }
@@ -207,7 +206,6 @@ public class FireScript : MonoBehaviour
 
     public new virtual void Update()
     {
-        bool flag = true;
         // Reads the saved skin every frame. Any value above zero hides PE, and WhipeData stores 8,
         // so a wiped save hides it.
         Skin = PlayerPrefs.GetInt("SkinSave");
@@ -221,12 +219,12 @@ public class FireScript : MonoBehaviour
         }
         // AnimOn is a static one-shot request: another script sets it, and one animation run
         // starts here before it is cleared.
-        if (AnimOn == flag)
+        if (AnimOn)
         {
             StartCoroutine_Auto(PlayAnim());
             AnimOn = false;
         }
-        if (PC == flag)
+        if (PC)
         {
             GameStatus.PC = true;
         }
@@ -234,7 +232,7 @@ public class FireScript : MonoBehaviour
         {
             GameStatus.PC = false;
         }
-        if (Phone == flag)
+        if (Phone)
         {
             GameStatus.Phone = true;
         }
@@ -263,9 +261,9 @@ public class FireScript : MonoBehaviour
         // BlockDown.
         if (BlockDown.tag == "Stone")
         {
-			if(DropReset == flag) {
+			if(DropReset) {
 			}
-            if (PC == flag)
+            if (PC)
             {
                 if (Input.GetKeyDown("right"))
                 {
@@ -314,7 +312,7 @@ public class FireScript : MonoBehaviour
                     }
                 }
             }
-            if (Phone == flag)
+            if (Phone)
             {
                 float num2 = 0f;
                 int num3 = 0;
@@ -322,7 +320,7 @@ public class FireScript : MonoBehaviour
                 int num4 = touches.Length;
                 while (num3 < num4)
                 {
-                    if (touches[num3].phase == TouchPhase.Moved && TouchingObject == flag)
+                    if (touches[num3].phase == TouchPhase.Moved && TouchingObject)
                     {
                         // The sign of the swipe's pixel delta picks which side gets checked.
                         num2 = touches[num3].deltaPosition.x;
@@ -406,10 +404,9 @@ public class FireScript : MonoBehaviour
     /// </summary>
     public virtual IEnumerator MoveRight()
     {
-        bool flag = true;
         if (!GameStatus.MenuUp)
         {
-            if (Complete == flag)
+            if (Complete)
             {
                 Complete = false;
                 Move_Right.Reset = true;
@@ -427,10 +424,9 @@ public class FireScript : MonoBehaviour
 
     public virtual IEnumerator MoveLeft()
     {
-        bool flag = true;
         if (!GameStatus.MenuUp)
         {
-            if (Complete == flag)
+            if (Complete)
             {
                 Complete = false;
                 Move_Left_.Reset = true;

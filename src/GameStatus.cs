@@ -91,7 +91,6 @@ public class GameStatus : MonoBehaviour
 
     public virtual void Start()
     {
-        bool flag = true;
         ShowNext = true;
         // Find returns null if no object is named "Cube", and the tag assignment that follows
         // would then fail in Start.
@@ -102,7 +101,7 @@ public class GameStatus : MonoBehaviour
         TutorialNumber = 0;
         // The key count is cleared only on scene 0 with Whipe ticked. It is read back from the
         // save right after either way.
-        if (Application.loadedLevel == 0 && Whipe == flag)
+        if (Application.loadedLevel == 0 && Whipe)
         {
             PlayerPrefs.SetInt("KeySave", 0);
         }
@@ -113,7 +112,6 @@ public class GameStatus : MonoBehaviour
 
     public new virtual void Update()
     {
-        bool flag = true;
         // These are gate levels. When the key total is below the threshold, the end menu shows
         // Menu instead of Next; for example, level 29 needs 25 keys.
         if (Application.loadedLevel == 18 && Keys < 10)
@@ -153,7 +151,7 @@ public class GameStatus : MonoBehaviour
         Ice = GameObject.FindGameObjectWithTag("Ice");
         KeyPresent = GameObject.Find("Key");
         // With no plain key in the scene, its clones are looked up.
-        if (KeyTracker.Key == flag && KeyPresent == null)
+        if (KeyTracker.Key && KeyPresent == null)
         {
             KeyPresent = GameObject.Find("Key(Clone)");
             if (KeyPresent == null)
@@ -163,7 +161,7 @@ public class GameStatus : MonoBehaviour
         }
         // With CheatKeys ticked, scene 0 sets the key count to 100 in memory only and does not
         // save it.
-        if (Application.loadedLevel == 0 && CheatKeys == flag)
+        if (Application.loadedLevel == 0 && CheatKeys)
         {
             Keys = 100;
         }
@@ -185,7 +183,7 @@ public class GameStatus : MonoBehaviour
         }
         // The mute state is applied every frame, so anything else that sets AudioListener.volume
         // is overwritten here.
-        if (MuteToggle == flag)
+        if (MuteToggle)
         {
             Mute = Muted;
             AudioListener.volume = 0f;
@@ -199,7 +197,6 @@ public class GameStatus : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         if (LevelNumber > 0)
         {
         }
@@ -208,15 +205,15 @@ public class GameStatus : MonoBehaviour
         if (GUI.Button(new Rect((float)Screen.width / 2.5f, (float)Screen.height / 1.15f, (float)Screen.width / 3f, (float)Screen.height / 8f), string.Empty, customGUI))
         {
         }
-        if (MainMenuOn == flag)
+        if (MainMenuOn)
         {
             GUI.DrawTexture(new Rect((float)Screen.width / 24f, (float)Screen.height / 24.22f, (float)Screen.width / 20f, (float)Screen.height / 12f), LifeGold);
         }
-        if (MainMenuOn == flag)
+        if (MainMenuOn)
         {
             GUI.Button(new Rect((float)Screen.width / 10.3f, (float)Screen.height / 24.2f, (float)Screen.width / 10f, (float)Screen.height / 12f), RuntimeServices.op_Addition(string.Empty, Keys), customGUI4);
         }
-        if (MainMenuOn == flag)
+        if (MainMenuOn)
         {
             GUI.Button(new Rect((float)Screen.width / 6.5f, (float)Screen.height / 24f, (float)Screen.width / 20f, (float)Screen.height / 12f), string.Empty, customGUI4);
         }
@@ -249,10 +246,10 @@ public class GameStatus : MonoBehaviour
             }
             if (TutorialNumber == 1)
             {
-                if (PC == flag && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Use L and R arrow to move it", customGUI))
+                if (PC && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Use L and R arrow to move it", customGUI))
                 {
                 }
-                if (Phone == flag && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Swipe across the block to move it", customGUI))
+                if (Phone && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Swipe across the block to move it", customGUI))
                 {
                 }
             }
@@ -287,12 +284,12 @@ public class GameStatus : MonoBehaviour
             EndMenu = true;
             MenuUp = true;
             TutorialNumber = 3;
-            if (EndMenu == flag)
+            if (EndMenu)
             {
                 if (GUI.Button(new Rect((float)Screen.width / 3.265f, (float)Screen.height / 3f, (float)Screen.width / 3f, (float)Screen.height / 3f), "Level Complete", customGUI3))
                 {
                 }
-                if (ShowNext == flag && GUI.Button(new Rect((float)Screen.width / 2.1f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Next", customGUI3))
+                if (ShowNext && GUI.Button(new Rect((float)Screen.width / 2.1f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Next", customGUI3))
                 {
                     // Next, Menu and Retry all unlock the following level, but only when the
                     // current level is the highest one unlocked, so replaying an earlier level
@@ -331,7 +328,7 @@ public class GameStatus : MonoBehaviour
         }
         // The key popup sets MenuUp after the ice check above, so it blocks movement even while
         // ice remains. Only Close clears it.
-        if (KeyCollected == flag)
+        if (KeyCollected)
         {
             MenuUp = true;
             if (GUI.Button(new Rect((float)Screen.width / 3.265f, (float)Screen.height / 3f, (float)Screen.width / 3f, (float)Screen.height / 3f), "Key Collect", customGUI3))

@@ -32,7 +32,6 @@ public class Instancer2 : MonoBehaviour
 
 public virtual void Update()
 {
-    var flag = true;
     Sprite sprite = SpawnPoint.GetComponent(typeof(Sprite)) as Sprite;
     // A touch that hits an object named like this one calls OnMouseDown, so each frame of a began
     // or moved touch can call it again.
@@ -47,10 +46,10 @@ public virtual void Update()
     }
     // CallStart is true until a tap begins a spawn; while it is true the spawn point shows and
     // PlayAnim starts once per OneTime.
-    if (Instancer2.CallStart == flag)
+    if (Instancer2.CallStart)
     {
         this.SpawnPoint.active = true;
-        if (Instancer2.OneTime == flag)
+        if (Instancer2.OneTime)
         {
             sprite.StartCoroutine_Auto(sprite.PlayAnim());
             Instancer2.OneTime = false;
@@ -65,10 +64,9 @@ public virtual void Update()
 
 public virtual System.Collections.IEnumerator OnMouseDown()
 {
-    var flag = true;
     Sprite SpawnPointScript = SpawnPoint.GetComponent(typeof(Sprite)) as Sprite;
     // Only the first tap since Start advances the tutorial, even when no spawns remain.
-    if (Instancer2.TutorialOneShot == flag)
+    if (Instancer2.TutorialOneShot)
     {
         GameStatus.TutorialNumber++;
         Instancer2.TutorialOneShot = false;
@@ -76,7 +74,7 @@ public virtual System.Collections.IEnumerator OnMouseDown()
     if (SpawnPointScript.Spawns > 0)
     {
         Instancer2.OneTime = true;
-        if (Instancer2.CallStart == flag)
+        if (Instancer2.CallStart)
         {
             // Cleared before the waits so touches during the coroutine cannot start a second
             // spawn.

@@ -27,11 +27,9 @@ public class KeyScript : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () 
 	{
-		// NewGame is always true, so the test below only checks Whipe.
-		bool NewGame = true;
 		// A key with Whipe set in scene 0 zeroes and saves the key count on every frame it exists,
 		// not just once.
-		if(Application.loadedLevel == 0 && Whipe ==  NewGame)
+		if(Application.loadedLevel == 0 && Whipe)
 		{
 			// The count is zeroed in memory and in PlayerPrefs together so the saved value matches
 			// the running one.

@@ -159,9 +159,8 @@ renderer.material.mainTexture = Original;
 yield return new WaitForSeconds(0.1f);
 }
 	public void Update () {
-bool a = true;
 // AnimOn is static, so one true value makes every lightning block animate once.
-if(AnimOn == a) {
+if(AnimOn) {
 StartCoroutine(PlayAnim());
 AnimOn = false;
 }

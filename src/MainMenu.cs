@@ -75,7 +75,6 @@ public class MainMenu : MonoBehaviour
 	/// </summary>
 	public virtual void  Update ()
 	{
-		var unlock = true;
 		PlayerPrefs.SetInt ("MenuNumberSave", MenuNumber);
 		
 		
@@ -83,7 +82,7 @@ public class MainMenu : MonoBehaviour
 		// With CheatLevels set, LevelLock is forced to 100 every frame. That is above 80, so every
 		// LevelLock check passes. The value is not written to PlayerPrefs, so the cheat does not
 		// outlive the session.
-		if (CheatLevels == unlock)
+		if (CheatLevels)
 			LevelLock = 100;
 	}
 	
@@ -94,7 +93,6 @@ public class MainMenu : MonoBehaviour
 	/// </summary>
 	public virtual void  OnGUI ()
 	{
-		var X = true;
 		if (!Demo)
 		{
 			GUI.skin =  prettify;
@@ -105,7 +103,7 @@ public class MainMenu : MonoBehaviour
 		
 		// In demo mode, on the first page, an inert locked arrow is drawn at the same rect as the
 		// right arrow. The right arrow is drawn after it, on top.
-		if ((Demo == X) &&(MenuNumber == 0))
+		if (Demo && (MenuNumber == 0))
 			
 			
 			if (GUI.Button (new Rect((Screen.width / 1.25f), (Screen.height / 4.4f), (Screen.width / 5f), (Screen.height / 5f)), LockArrow, customGUIArrows))
@@ -126,7 +124,7 @@ public class MainMenu : MonoBehaviour
 		
 		// In demo mode, on the skins page, an inert locked left arrow is drawn at the same rect as
 		// the left arrow.
-		if ((Demo == X) && (MenuNumber == 4))
+		if (Demo && (MenuNumber == 4))
 			if (GUI.Button (new Rect((Screen.width / 32.2f), (Screen.height / 4.4f), (Screen.width / 5f), (Screen.height / 5f)), LockArrowLeft, customGUIArrows))
 		{
 		}

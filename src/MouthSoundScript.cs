@@ -32,13 +32,12 @@ yield return new WaitForSeconds(0.2f);
 }
 public IEnumerator PlaySound()
  {
-bool a = true;
 // Each one-second tick has a 1 in 300 chance of a line, so roughly one line every five minutes.
 int randomInt = Random.Range(0, 300);
 yield return new WaitForSeconds(1);
 if(randomInt == 150)
 {
-if(AudioToggle == a) AudioPlay = Audio1;
+if(AudioToggle) AudioPlay = Audio1;
 if(!AudioToggle) AudioPlay = Audio2;
 audio.PlayOneShot(AudioPlay);
 StartCoroutine(PlayAnim());

@@ -26,10 +26,9 @@ t = 0;
 	// Update is called once per frame
 public void Update ()
  {
-bool a = true;
 // The move stops once the block is exactly one unit left of where it started.
 if(transform.position == currentPosition + new Vector3(-1, 0, 0)) Reset = false;
-if(Reset == a) 
+if(Reset) 
 {
 // Start() clears Reset for every instance, since the flag is static.
 Start();

@@ -21,10 +21,9 @@ public class Sprite : MonoBehaviour {
 		StartCoroutine(PlayAnim()); 
 	}
 	public virtual void  Update (){
-		bool BoolTrue = true; 
 		// AnimOn is static, so only the first instance to update after it is set starts an extra
 		// run. It then clears the flag for all instances.
-		if(AnimOn == BoolTrue)
+		if(AnimOn)
 		{
 			StartCoroutine(PlayAnim()); 
 			AnimOn = false; 

@@ -8,8 +8,7 @@ public class Sprite_Mouth : MonoBehaviour {
 	public Texture Sprite3; 
 	public static bool AnimOn = true; 
 	public virtual void  Update (){
-		bool BoolTrue = true; 
-		if(AnimOn == BoolTrue)
+		if(AnimOn)
 		{
 			StartCoroutine(PlayAnim()); 
 			AnimOn = false; 

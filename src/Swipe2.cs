@@ -105,10 +105,9 @@ public class Swipe2 : MonoBehaviour {
 		ObjectTapped = false; 
 	}
 	public virtual IEnumerator  MoveRight (){
-		bool BoolTrue = true; 
 		// Complete is static, so only one move runs at a time across all instances. Each move
 		// locks for about 0.7 s (0.1 + 0.3 + 0.3).
-		if(Complete == BoolTrue && ObjectTapped == BoolTrue)
+		if(Complete && ObjectTapped)
 		{
 			Complete = false;
 			((Move_Left_)gameObject.GetComponent (typeof(Move_Left_))).Check(); 
@@ -122,8 +121,7 @@ public class Swipe2 : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator  MoveLeft (){
-		bool BoolTrue = true; 
-		if(Complete == BoolTrue && ObjectTapped == BoolTrue)
+		if(Complete && ObjectTapped)
 		{
 			Complete = false; 
 			((Move_Right)gameObject.GetComponent (typeof(Move_Right))).Check();

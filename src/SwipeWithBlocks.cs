@@ -11,9 +11,8 @@ public class SwipeWithBlocks : MonoBehaviour {
 	/// mirror this. The flags belong to each instance.
 	/// </summary>
 	public virtual void  OnMouseOver (){
-		bool BoolTrue = true; 
 		if(gameObject.tag == "Right")
-		if(LeftFirst == BoolTrue)
+		if(LeftFirst)
 		{
 			Debug.Log("MoveRight"); 
 		}
@@ -23,7 +22,7 @@ public class SwipeWithBlocks : MonoBehaviour {
 			LeftFirst = false; 
 		}
 		if(gameObject.tag == "Left")
-		if(RightFirst == BoolTrue)
+		if(RightFirst)
 		{
 			Debug.Log("MoveLeft"); 
 		}

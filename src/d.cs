@@ -182,13 +182,12 @@ public class d : MonoBehaviour
 	//Move the fire instances to Right	
 	public virtual IEnumerator MoveRight()
 	{
-		bool Done = true;
 		BlockDown = NullObject;
 			if(GameStatus.MenuUp == false)
 			{	
 				// Complete gates overlapping moves: a second swipe within the 0.2 second wait is
 				// ignored.
-				if(Complete == Done)
+				if(Complete)
 				{
 				Complete = false;
 				Move_Left_.Reset = true;
@@ -210,13 +209,12 @@ public class d : MonoBehaviour
 	//Move the fire intstances to the left
 	public virtual IEnumerator MoveLeft()	
 	{
-		bool Done = true;
 		BlockDown = NullObject;
 		if(GameStatus.MenuUp == false)
 		{	
 			// Same 0.2 second lock as MoveRight; Move_Right.Reset is set instead of
 			// Move_Left_.Reset.
-			if(Complete == Done)
+			if(Complete)
 			{
 			Complete = false;
 			Move_Right.Reset = true;
