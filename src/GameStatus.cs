@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -211,7 +210,7 @@ public class GameStatus : MonoBehaviour
         }
         if (MainMenuOn)
         {
-            GUI.Button(new Rect((float)Screen.width / 10.3f, (float)Screen.height / 24.2f, (float)Screen.width / 10f, (float)Screen.height / 12f), RuntimeServices.op_Addition(string.Empty, Keys), customGUI4);
+            GUI.Button(new Rect((float)Screen.width / 10.3f, (float)Screen.height / 24.2f, (float)Screen.width / 10f, (float)Screen.height / 12f), string.Empty + Keys, customGUI4);
         }
         if (MainMenuOn)
         {
