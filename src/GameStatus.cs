@@ -93,8 +93,8 @@ public class GameStatus : MonoBehaviour
         ShowNext = true;
         // Find returns null if no object is named "Cube", and the tag assignment that follows
         // would then fail in Start.
-        GameObject gameObject = GameObject.Find("Cube");
-        gameObject.tag = "Stone";
+        GameObject cube = GameObject.Find("Cube");
+        cube.tag = "Stone";
         KeyCollected = false;
         MenuUp = false;
         TutorialNumber = 0;
@@ -105,11 +105,11 @@ public class GameStatus : MonoBehaviour
             PlayerPrefs.SetInt("KeySave", 0);
         }
         Keys = PlayerPrefs.GetInt("KeySave");
-        this.audio.Play();
+        audio.Play();
         EndMenu = false;
     }
 
-    public new virtual void Update()
+    public virtual void Update()
     {
         // These are gate levels. When the key total is below the threshold, the end menu shows
         // Menu instead of Next; for example, level 29 needs 25 keys.
@@ -201,24 +201,24 @@ public class GameStatus : MonoBehaviour
         }
         // The width and height are divided by fixed ratios so the layout scales with the screen.
         // For example, on 1920x1080 this button sits at x=768, y≈939 and is 640x135.
-        if (GUI.Button(new Rect((float)Screen.width / 2.5f, (float)Screen.height / 1.15f, (float)Screen.width / 3f, (float)Screen.height / 8f), string.Empty, customGUI))
+        if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.15f, Screen.width / 3f, Screen.height / 8f), string.Empty, customGUI))
         {
         }
         if (MainMenuOn)
         {
-            GUI.DrawTexture(new Rect((float)Screen.width / 24f, (float)Screen.height / 24.22f, (float)Screen.width / 20f, (float)Screen.height / 12f), LifeGold);
+            GUI.DrawTexture(new Rect(Screen.width / 24f, Screen.height / 24.22f, Screen.width / 20f, Screen.height / 12f), LifeGold);
         }
         if (MainMenuOn)
         {
-            GUI.Button(new Rect((float)Screen.width / 10.3f, (float)Screen.height / 24.2f, (float)Screen.width / 10f, (float)Screen.height / 12f), string.Empty + Keys, customGUI4);
+            GUI.Button(new Rect(Screen.width / 10.3f, Screen.height / 24.2f, Screen.width / 10f, Screen.height / 12f), string.Empty + Keys, customGUI4);
         }
         if (MainMenuOn)
         {
-            GUI.Button(new Rect((float)Screen.width / 6.5f, (float)Screen.height / 24f, (float)Screen.width / 20f, (float)Screen.height / 12f), string.Empty, customGUI4);
+            GUI.Button(new Rect(Screen.width / 6.5f, Screen.height / 24f, Screen.width / 20f, Screen.height / 12f), string.Empty, customGUI4);
         }
         // Leaving or reloading the scene clears the static move blocks first, because static
         // fields survive a level load.
-        if (GUI.Button(new Rect((float)Screen.width / 1.1f, (float)Screen.height / 23.15f, (float)Screen.width / 20f, (float)Screen.height / 12f), BackButton, customGUI2))
+        if (GUI.Button(new Rect(Screen.width / 1.1f, Screen.height / 23.15f, Screen.width / 20f, Screen.height / 12f), BackButton, customGUI2))
         {
             FireScript.DisableLeft = false;
             FireScript.DisableRight = false;
@@ -226,11 +226,11 @@ public class GameStatus : MonoBehaviour
             Swipe2.DisableRight = false;
             Application.LoadLevel(0);
         }
-        if (GUI.Button(new Rect((float)Screen.width / 1.175f, (float)Screen.height / 23.15f, (float)Screen.width / 20f, (float)Screen.height / 12f), Mute, customGUI2))
+        if (GUI.Button(new Rect(Screen.width / 1.175f, Screen.height / 23.15f, Screen.width / 20f, Screen.height / 12f), Mute, customGUI2))
         {
             MuteToggle = !MuteToggle;
         }
-        if (GUI.Button(new Rect((float)Screen.width / 1.265f, (float)Screen.height / 23.15f, (float)Screen.width / 20f, (float)Screen.height / 12f), Repeat, customGUI2))
+        if (GUI.Button(new Rect(Screen.width / 1.265f, Screen.height / 23.15f, Screen.width / 20f, Screen.height / 12f), Repeat, customGUI2))
         {
             FireScript.DisableLeft = false;
             FireScript.DisableRight = false;
@@ -240,37 +240,37 @@ public class GameStatus : MonoBehaviour
         }
         if (LevelNumber == 1)
         {
-            if (TutorialNumber == 0 && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Tap the triangle to spawn a block", customGUI))
+            if (TutorialNumber == 0 && GUI.Button(new Rect(Screen.width / 18f, Screen.height / 1.15f, Screen.width / 1f, Screen.height / 8f), "Tap the triangle to spawn a block", customGUI))
             {
             }
             if (TutorialNumber == 1)
             {
-                if (PC && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Use L and R arrow to move it", customGUI))
+                if (PC && GUI.Button(new Rect(Screen.width / 18f, Screen.height / 1.15f, Screen.width / 1f, Screen.height / 8f), "Use L and R arrow to move it", customGUI))
                 {
                 }
-                if (Phone && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Swipe across the block to move it", customGUI))
+                if (Phone && GUI.Button(new Rect(Screen.width / 18f, Screen.height / 1.15f, Screen.width / 1f, Screen.height / 8f), "Swipe across the block to move it", customGUI))
                 {
                 }
             }
-            if (TutorialNumber == 2 && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Melt the ice by colliding with it", customGUI))
+            if (TutorialNumber == 2 && GUI.Button(new Rect(Screen.width / 18f, Screen.height / 1.15f, Screen.width / 1f, Screen.height / 8f), "Melt the ice by colliding with it", customGUI))
             {
             }
-            if (TutorialNumber == 3 && GUI.Button(new Rect((float)Screen.width / 18f, (float)Screen.height / 1.15f, (float)Screen.width / 1f, (float)Screen.height / 8f), "Collect keys to unlock new levels", customGUI))
+            if (TutorialNumber == 3 && GUI.Button(new Rect(Screen.width / 18f, Screen.height / 1.15f, Screen.width / 1f, Screen.height / 8f), "Collect keys to unlock new levels", customGUI))
             {
             }
         }
         if (LevelNumber == 0)
         {
-            if (GUI.Button(new Rect((float)Screen.width / 16f, (float)Screen.height / 1.15f, (float)Screen.width / 4f, (float)Screen.height / 8f), "Intro ", customGUI))
+            if (GUI.Button(new Rect(Screen.width / 16f, Screen.height / 1.15f, Screen.width / 4f, Screen.height / 8f), "Intro ", customGUI))
             {
                 Application.LoadLevel("Opening");
             }
-            if (!GamePrep && GUI.Button(new Rect((float)Screen.width / 3f, (float)Screen.height / 1.15f, (float)Screen.width / 4f, (float)Screen.height / 8f), "Whipe ", customGUI))
+            if (!GamePrep && GUI.Button(new Rect(Screen.width / 3f, Screen.height / 1.15f, Screen.width / 4f, Screen.height / 8f), "Whipe ", customGUI))
             {
                 WhipeData();
             }
             // The Ending button appears once all 80 levels are done.
-            if (MainMenu.LevelLock > 80 && GUI.Button(new Rect((float)Screen.width / 1.3f, (float)Screen.height / 1.15f, (float)Screen.width / 3f, (float)Screen.height / 8f), "Ending", customGUI))
+            if (MainMenu.LevelLock > 80 && GUI.Button(new Rect(Screen.width / 1.3f, Screen.height / 1.15f, Screen.width / 3f, Screen.height / 8f), "Ending", customGUI))
             {
                 Application.LoadLevel("Closing");
             }
@@ -279,16 +279,16 @@ public class GameStatus : MonoBehaviour
         // stays true, which blocks moves in FireScript.
         if (Ice == null)
         {
-            StartCoroutine_Auto(LevelOver());
+            StartCoroutine(LevelOver());
             EndMenu = true;
             MenuUp = true;
             TutorialNumber = 3;
             if (EndMenu)
             {
-                if (GUI.Button(new Rect((float)Screen.width / 3.265f, (float)Screen.height / 3f, (float)Screen.width / 3f, (float)Screen.height / 3f), "Level Complete", customGUI3))
+                if (GUI.Button(new Rect(Screen.width / 3.265f, Screen.height / 3f, Screen.width / 3f, Screen.height / 3f), "Level Complete", customGUI3))
                 {
                 }
-                if (ShowNext && GUI.Button(new Rect((float)Screen.width / 2.1f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Next", customGUI3))
+                if (ShowNext && GUI.Button(new Rect(Screen.width / 2.1f, Screen.height / 1.62f, Screen.width / 8f, Screen.height / 8f), "Next", customGUI3))
                 {
                     // Next, Menu and Retry all unlock the following level, but only when the
                     // current level is the highest one unlocked, so replaying an earlier level
@@ -300,7 +300,7 @@ public class GameStatus : MonoBehaviour
                     }
                     Application.LoadLevel(Application.loadedLevel + 1);
                 }
-                if (!ShowNext && GUI.Button(new Rect((float)Screen.width / 2.1f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Menu", customGUI3))
+                if (!ShowNext && GUI.Button(new Rect(Screen.width / 2.1f, Screen.height / 1.62f, Screen.width / 8f, Screen.height / 8f), "Menu", customGUI3))
                 {
                     if (MainMenu.LevelLock == LevelNumber)
                     {
@@ -309,7 +309,7 @@ public class GameStatus : MonoBehaviour
                     }
                     Application.LoadLevel("MainMenu");
                 }
-                if (GUI.Button(new Rect((float)Screen.width / 3f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Retry", customGUI3))
+                if (GUI.Button(new Rect(Screen.width / 3f, Screen.height / 1.62f, Screen.width / 8f, Screen.height / 8f), "Retry", customGUI3))
                 {
                     if (MainMenu.LevelLock == LevelNumber)
                     {
@@ -330,14 +330,14 @@ public class GameStatus : MonoBehaviour
         if (KeyCollected)
         {
             MenuUp = true;
-            if (GUI.Button(new Rect((float)Screen.width / 3.265f, (float)Screen.height / 3f, (float)Screen.width / 3f, (float)Screen.height / 3f), "Key Collect", customGUI3))
+            if (GUI.Button(new Rect(Screen.width / 3.265f, Screen.height / 3f, Screen.width / 3f, Screen.height / 3f), "Key Collect", customGUI3))
             {
             }
-            if (GUI.Button(new Rect((float)Screen.width / 2.1f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Menu", customGUI3))
+            if (GUI.Button(new Rect(Screen.width / 2.1f, Screen.height / 1.62f, Screen.width / 8f, Screen.height / 8f), "Menu", customGUI3))
             {
                 Application.LoadLevel("MainMenu");
             }
-            if (GUI.Button(new Rect((float)Screen.width / 3f, (float)Screen.height / 1.62f, (float)Screen.width / 8f, (float)Screen.height / 8f), "Close", customGUI3))
+            if (GUI.Button(new Rect(Screen.width / 3f, Screen.height / 1.62f, Screen.width / 8f, Screen.height / 8f), "Close", customGUI3))
             {
                 KeyCollected = false;
                 MenuUp = false;
