@@ -139,20 +139,20 @@ public class FireScript : MonoBehaviour
         CoolDown = true;
         // Range(0, 5) yields 0 to 4, so a sound and animation play on 0 or 3, roughly two starts
         // in five; the check for 10 never matches.
-        int num = UnityEngine.Random.Range(0, 5);
-        if (num == 0)
+        int randomInt = UnityEngine.Random.Range(0, 5);
+        if (randomInt == 0)
         {
-            this.audio.PlayOneShot(Audio2);
-            StartCoroutine_Auto(PlayAnim());
+            audio.PlayOneShot(Audio2);
+            StartCoroutine(PlayAnim());
         }
-        if (num == 3)
+        if (randomInt == 3)
         {
-            this.audio.PlayOneShot(Audio3);
-            StartCoroutine_Auto(PlayAnim());
+            audio.PlayOneShot(Audio3);
+            StartCoroutine(PlayAnim());
         }
-        if (num == 10)
+        if (randomInt == 10)
         {
-            num = 0;
+            randomInt = 0;
         }
         // Audio1 is only ever set here and is not played anywhere in this class.
         Audio1 = Audio2;
@@ -164,7 +164,7 @@ public class FireScript : MonoBehaviour
         IceCount = 0;
         SnowCount = 0;
         startPoint = transform.position;
-        startTime = UnityEngine.Time.time;
+        startTime = Time.time;
         Complete = true;
         GameStatus.EndMenu = false;
         // BlockRight, BlockLeft and BlockDown fall back to NullObject instead of null so that the
@@ -189,7 +189,7 @@ public class FireScript : MonoBehaviour
     /// </summary>
     public virtual void OnEnabled()
     {
-        StartCoroutine_Auto(PlayAnim());
+        StartCoroutine(PlayAnim());
         gameObject.GetComponent<Move_Left_>().enabled = false;
         gameObject.GetComponent<Move_Right>().enabled = false;
         PE.active = true;
@@ -198,13 +198,13 @@ public class FireScript : MonoBehaviour
         IceCount = 0;
         SnowCount = 0;
         startPoint = transform.position;
-        startTime = UnityEngine.Time.time;
+        startTime = Time.time;
         Complete = true;
         BlockRight = NullObject;
         BlockLeft = NullObject;
     }
 
-    public new virtual void Update()
+    public virtual void Update()
     {
         // Reads the saved skin every frame. Any value above zero hides PE, and WhipeData stores 8,
         // so a wiped save hides it.
@@ -221,7 +221,7 @@ public class FireScript : MonoBehaviour
         // starts here before it is cleared.
         if (AnimOn)
         {
-            StartCoroutine_Auto(PlayAnim());
+            StartCoroutine(PlayAnim());
             AnimOn = false;
         }
         if (PC)
@@ -240,14 +240,13 @@ public class FireScript : MonoBehaviour
         {
             GameStatus.Phone = false;
         }
-        float num = UnityEngine.Random.Range(-2.5f, 2.5f);
         // After two ice contacts the block is replaced by dropObject at TransformPositionRock and
         // destroyed, and Instancer2 is asked to run again. The counter is cleared after Destroy,
         // which is allowed because Destroy takes effect at the end of the frame.
         if (IceCount > 1)
         {
-            UnityEngine.Object.Instantiate(dropObject, TransformPositionRock, transform.rotation);
-            UnityEngine.Object.Destroy(gameObject);
+            Instantiate(dropObject, TransformPositionRock, transform.rotation);
+            Destroy(gameObject);
             Instancer2.CallStart = true;
             IceCount = 0;
         }
@@ -273,7 +272,7 @@ public class FireScript : MonoBehaviour
                     if (Physics.Raycast(transform.position, Vector3.right, out hitRight, 0.6f))
                     {
                         BlockRight = hitRight.transform.gameObject;
-                        StartCoroutine_Auto(StartCoolDown());
+                        StartCoroutine(StartCoolDown());
                         BlockDown = NullObject;
                     }
                     // BlockRight holds NullObject when nothing was hit, so NullObject must not be
@@ -288,7 +287,7 @@ public class FireScript : MonoBehaviour
                         BlockRight = NullObject;
                         // MoveRight sets Move_Right.Reset, which moves the block one unit along
                         // +x, the side the ray checked, and manages Complete.
-                        StartCoroutine_Auto(MoveRight());
+                        StartCoroutine(MoveRight());
                     }
                 }
                 if (Input.GetKeyDown("left"))
@@ -297,7 +296,7 @@ public class FireScript : MonoBehaviour
                     if (Physics.Raycast(transform.position, Vector3.left, out hitLeft, 0.6f))
                     {
                         BlockLeft = hitLeft.transform.gameObject;
-                        StartCoroutine_Auto(StartCoolDown());
+                        StartCoroutine(StartCoolDown());
                         BlockDown = NullObject;
                     }
                     if (BlockLeft.tag == "Stone")
@@ -308,25 +307,22 @@ public class FireScript : MonoBehaviour
                     else
                     {
                         BlockLeft = NullObject;
-                        StartCoroutine_Auto(MoveLeft());
+                        StartCoroutine(MoveLeft());
                     }
                 }
             }
             if (Phone)
             {
-                float num2 = 0f;
-                int num3 = 0;
-                Touch[] touches = Input.touches;
-                int num4 = touches.Length;
-                while (num3 < num4)
+                float x = 0f;
+                foreach (Touch touch in Input.touches)
                 {
-                    if (touches[num3].phase == TouchPhase.Moved && TouchingObject)
+                    if (touch.phase == TouchPhase.Moved && TouchingObject)
                     {
                         // The sign of the swipe's pixel delta picks which side gets checked.
-                        num2 = touches[num3].deltaPosition.x;
+                        x = touch.deltaPosition.x;
                         // A delta of exactly 0 runs neither branch. These touch branches only probe
                         // and reset the side blockers and start no move.
-                        if (!(num2 <= 0f))
+                        if (!(x <= 0f))
                         {
                             BlockRight = NullObject;
                             if (Physics.Raycast(transform.position, Vector3.right, out hitRight, 0.6f))
@@ -343,7 +339,7 @@ public class FireScript : MonoBehaviour
                                 BlockRight = NullObject;
                             }
                         }
-                        if (!(num2 >= 0f))
+                        if (!(x >= 0f))
                         {
                             BlockLeft = NullObject;
                             if (Physics.Raycast(transform.position, Vector3.left, out hitLeft, 0.6f))
@@ -361,18 +357,14 @@ public class FireScript : MonoBehaviour
                             }
                         }
                     }
-                    num3++;
                 }
-                int num5 = 0;
-                Touch[] touches2 = Input.touches;
-                int num6 = touches2.Length;
-                while (num5 < num6)
+                foreach (Touch touch in Input.touches)
                 {
-                    Ray ray = Camera.main.ScreenPointToRay(touches2[num5].position);
-                    RaycastHit hitInfo = default(RaycastHit);
+                    Ray ray = Camera.main.ScreenPointToRay(touch.position);
+                    RaycastHit hitInfo;
                     if (Physics.Raycast(ray, out hitInfo, 100f))
                     {
-						if((touches2[num5].phase == TouchPhase.Began || touches2[num5].phase == TouchPhase.Moved))
+						if(touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved)
 						{
 							// Matching is by object name, so any object sharing this block's name
 							// counts as a touch on it.
@@ -387,7 +379,6 @@ public class FireScript : MonoBehaviour
 							}
 						}
                     }
-                    num5++;
                 }
             }
         }
