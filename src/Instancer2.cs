@@ -27,12 +27,11 @@ public class Instancer2 : MonoBehaviour
     // tutorial flags; OneTime is not reset here.
     Instancer2.CallStart = true;
     Instancer2.TutorialOneShot = true;
-    Sprite sprite = SpawnPoint.GetComponent(typeof(Sprite)) as Sprite;
 }
 
 public virtual void Update()
 {
-    Sprite sprite = SpawnPoint.GetComponent(typeof(Sprite)) as Sprite;
+    Sprite sprite = SpawnPoint.GetComponent<Sprite>();
     // A touch that hits an object named like this one calls OnMouseDown, so each frame of a began
     // or moved touch can call it again.
     foreach (var touch in Input.touches)
@@ -51,7 +50,7 @@ public virtual void Update()
         this.SpawnPoint.active = true;
         if (Instancer2.OneTime)
         {
-            sprite.StartCoroutine_Auto(sprite.PlayAnim());
+            sprite.StartCoroutine(sprite.PlayAnim());
             Instancer2.OneTime = false;
         }
     }
@@ -64,7 +63,7 @@ public virtual void Update()
 
 public virtual System.Collections.IEnumerator OnMouseDown()
 {
-    Sprite SpawnPointScript = SpawnPoint.GetComponent(typeof(Sprite)) as Sprite;
+    Sprite SpawnPointScript = SpawnPoint.GetComponent<Sprite>();
     // Only the first tap since Start advances the tutorial, even when no spawns remain.
     if (Instancer2.TutorialOneShot)
     {
@@ -81,8 +80,7 @@ public virtual System.Collections.IEnumerator OnMouseDown()
             Instancer2.CallStart = false;
             this.Mountain.animation.Play();
             yield return new WaitForSeconds(1f);
-            float spawnPos = UnityEngine.Random.Range(-2.5f, 2.5f);
-            UnityEngine.Object.Instantiate(ActualObject, transform.position, transform.rotation);
+            Instantiate(ActualObject, transform.position, transform.rotation);
             GameStatus.Lives--;
             yield return new WaitForSeconds(0.1f);
             SpawnPointScript.Spawns = SpawnPointScript.Spawns - 1;
