@@ -11,21 +11,20 @@ public class ClosingAnim : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		FadeClose Fade = (FadeClose) GetComponent(typeof(FadeClose));
 		StartCoroutine(Pan());
 		ShowGUI = false;
 	}
 	
 	public virtual IEnumerator Pan()
 	{	
-			FadeClose Fade = (FadeClose) GetComponent(typeof(FadeClose));
+			FadeClose fade = GetComponent<FadeClose>();
 			// Timeline: 15 seconds of pan, then fade out and credits for 40 seconds, then fade in
 			// and load MainMenu.
 			yield return new WaitForSeconds(15);
-			Fade.fadeOut();
+			fade.fadeOut();
 			ShowGUI = true;						
 			yield return new WaitForSeconds(40);
-			Fade.fadeIn();
+			fade.fadeIn();
 			// The wait after loading may never finish because this object is replaced with the
 			// scene.
 			Application.LoadLevel("MainMenu");	

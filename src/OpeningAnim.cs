@@ -31,7 +31,6 @@ Speed = 5f;
 // Use this for initialization
 public void Start ()
  {
-   Fade fade = GetComponent(typeof(Fade)) as Fade;
    SceneSelect = 0;
    NarationSelect = 1;
    StartCoroutine(Pan());
@@ -41,9 +40,9 @@ public void Start ()
 /// the next scene.
 /// </summary>
 public IEnumerator Pan() {
-   Fade Fade = GetComponent(typeof(Fade)) as Fade;
+   Fade fade = GetComponent<Fade>();
    yield return new WaitForSeconds(Speed);
-   Fade.fadeOut();
+   fade.fadeOut();
    // PlayAudio runs before SceneSelect is increased, so scene 0 plays Narration1.
    PlayAudio();
    if(NarationSelect == 0) Fade.Naration = Fade.Naration0;
@@ -56,7 +55,7 @@ public IEnumerator Pan() {
    yield return new WaitForSeconds(5);
    // The animation plays only in level 81.
    if(Application.loadedLevel == 81) gameObject.animation.Play();   
-   Fade.fadeIn();
+   fade.fadeIn();
    		// After the fifth scene, control returns to the main menu with Skip set.
    		if(SceneSelect == 4) 
 		{

@@ -110,11 +110,11 @@ public class Swipe2 : MonoBehaviour {
 		if(Complete && ObjectTapped)
 		{
 			Complete = false;
-			((Move_Left_)gameObject.GetComponent (typeof(Move_Left_))).Check(); 
+			gameObject.GetComponent<Move_Left_>().Check(); 
 			yield return new WaitForSeconds(0.1f); 
-			((Move_Left_)gameObject.GetComponent (typeof(Move_Left_))).enabled = true;
+			gameObject.GetComponent<Move_Left_>().enabled = true;
 			yield return new WaitForSeconds(0.3f); 
-			((Move_Left_)gameObject.GetComponent (typeof(Move_Left_))).enabled = false;
+			gameObject.GetComponent<Move_Left_>().enabled = false;
 			yield return new WaitForSeconds(0.3f); 
 			Complete = true; 
 			BlockRight = null; 
@@ -124,11 +124,11 @@ public class Swipe2 : MonoBehaviour {
 		if(Complete && ObjectTapped)
 		{
 			Complete = false; 
-			((Move_Right)gameObject.GetComponent (typeof(Move_Right))).Check();
+			gameObject.GetComponent<Move_Right>().Check();
 			yield return new WaitForSeconds(0.1f); 
-			((Move_Right)gameObject.GetComponent (typeof(Move_Right))).enabled = true;
+			gameObject.GetComponent<Move_Right>().enabled = true;
 			yield return new WaitForSeconds(0.3f); 
-			((Move_Right)gameObject.GetComponent (typeof(Move_Right))).enabled = false;
+			gameObject.GetComponent<Move_Right>().enabled = false;
 			yield return new WaitForSeconds(0.3f); 
 			Complete = true; 
 			BlockLeft = null; 
