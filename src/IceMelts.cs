@@ -10,13 +10,13 @@ public class IceMelts : MonoBehaviour {
 
 	public virtual void Start () 
 	{
-		// Integer Range excludes the maximum, so a is 0 to 9: Audio1 on 0, Audio2 on 5, otherwise
-		// no clip.
-		int a = UnityEngine.Random.Range(0,10);
-		if(a == 0) 	AudioPlay = Audio1;
+		// Integer Range excludes the maximum, so randomInt is 0 to 9: Audio1 on 0, Audio2 on 5,
+		// otherwise no clip.
+		int randomInt = UnityEngine.Random.Range(0,10);
+		if(randomInt == 0) 	AudioPlay = Audio1;
 			else 	AudioPlay = null;
-		if(a == 5)	AudioPlay = Audio2;
-		if(a == 10)		a = 0;
+		if(randomInt == 5)	AudioPlay = Audio2;
+		if(randomInt == 10)		randomInt = 0;
 		StartCoroutine (PlaySound());
 	}
 

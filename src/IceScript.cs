@@ -20,14 +20,14 @@ public class IceScript : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider thing)
 	{
 		// Only colliders tagged "Fire" melt the block; other triggers are ignored.
-		if ((thing.gameObject.tag) == "Fire")
+		if (thing.gameObject.tag == "Fire")
 		{
 			FireScript.TransformPositionRock = gameObject.transform.position;
-			UnityEngine.Object.Instantiate(Melting, gameObject.transform.position, transform.rotation);
-			UnityEngine.Object.Instantiate(PE, gameObject.transform.position, transform.rotation);
+			Instantiate(Melting, gameObject.transform.position, transform.rotation);
+			Instantiate(PE, gameObject.transform.position, transform.rotation);
 			// Destroy is deferred until the end of the frame, so the count update below still
 			// runs.
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 			FireScript.IceCount++;
 		}
 	}
