@@ -138,7 +138,6 @@ namespace UnityEngine
         public AudioSource audio => gameObject.audio;
         public Animation animation => gameObject.animation;
         public Rigidbody rigidbody => gameObject.rigidbody;
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
         internal virtual Component Copy() => (Component)MemberwiseClone();
     }
